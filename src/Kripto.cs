@@ -1,0 +1,25 @@
+namespace ZenroTix
+{
+    /// <summary>
+    /// Crypto quote with both sides of the price and a trading volume; property names follow the
+    /// JSON keys.
+    /// </summary>
+    public class Kripto
+    {
+        string _code;
+        string _fullName;
+        decimal _selling;
+        decimal _buying;
+        decimal _volume;
+        decimal _changeRate;
+        string _updateDate;       
+       
+        public string code { get => _code; set => _code = value; }
+        public string full_name { get => _fullName; set => _fullName = value; }
+        public decimal selling { get => _selling; set => _selling = value; }
+        public decimal buying { get => _buying; set => _buying = value; }
+        public decimal volume { get => _volume; set => _volume = value; }
+        public decimal change_rate { get => _changeRate; set => _changeRate = value; }
+        public string update_date { get => _updateDate; set => _updateDate = value; }
+    }
+}
