@@ -189,11 +189,19 @@ namespace ZenroTix
             this.tabPageKullanimSartlari.Name = "KullanimSartlari";
             this.tabPageKullanimSartlari.Text = "Kullanım Şartları";
             // 
+            // loginUserControl1
+            // 
+            this.loginUserControl1.Name = "loginUserControl1";
+            // 
             // tabPageYasalUyari
             // 
             this.tabPageYasalUyari.Controls.Add(this.loginUserControl21);
             this.tabPageYasalUyari.Name = "YasalUyari";
             this.tabPageYasalUyari.Text = "Yasal Uyarı";
+            // 
+            // loginUserControl21
+            // 
+            this.loginUserControl21.Name = "loginUserControl21";
             // 
             // MainForm
             // 

@@ -15,6 +15,9 @@ namespace Services
         public const string Taban = "http://localhost:8790";
         static HttpListener dinleyici;
 
+        /// <summary>The stand-in's clock, in Unix seconds; a test may hold it still.</summary>
+        public static Func<long> Saat = () => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+
         public static void Baslat()
         {
             if (dinleyici != null) return;
@@ -45,7 +48,7 @@ namespace Services
                 }
                 else
                 {
-                    string json = DovizApi.Yanit(istek.Request.Url.AbsolutePath, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+                    string json = DovizApi.Yanit(istek.Request.Url.AbsolutePath, Saat());
                     yanit.StatusCode = json == null ? 404 : 200;
                     yanit.ContentType = "application/json; charset=utf-8";
                     govde = Encoding.UTF8.GetBytes(json ?? "{\"error\":\"not found\"}");
