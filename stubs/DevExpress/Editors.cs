@@ -121,7 +121,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        internal ButtonPredefines Kind { get; }
     }
 
     public class RadioGroupItem
@@ -131,8 +131,8 @@ namespace DevExpress.XtraEditors.Controls
             Value = value;
             Description = description;
         }
-        public object Value { get; }
-        public string Description { get; }
+        internal object Value { get; }
+        internal string Description { get; }
     }
 }
 
@@ -201,9 +201,9 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutControlItem
     {
-        public string Text { get; set; }
+        internal string Text { get; set; }
         public bool TextVisible { get; set; } = true;
-        public Control Control { get; set; }
+        internal Control Control { get; set; }
         internal int LabelWidth;
     }
 

@@ -162,7 +162,7 @@ namespace DevExpress.XtraGrid.Views.Base
             Column = column;
             Cell = cell;
         }
-        public int RowHandle { get; }
+        internal int RowHandle { get; }
         public GridColumn Column { get; }
         public object Cell { get; }
     }
@@ -240,8 +240,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowHandle = rowHandle;
             Column = column;
         }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
+        internal int RowHandle { get; }
+        internal GridColumn Column { get; }
     }
 
     public class RowCellStyleEventArgs : EventArgs
