@@ -84,12 +84,13 @@ namespace ZenroTix.Tests
                 beklenen.Add(("BIST 100", bist, Math.Round(((decimal)bist["latest"] + (decimal)bist["latest"]) / 2, 4)));
                 foreach (JToken kur in Json("currencies/all/latest").Where(k => (string)k["code"] != "CHF"))
                     beklenen.Add(((string)kur["code"] == "USD" ? "USD/TL" : (string)kur["code"] == "EUR" ? "EUR/TL" : "STERLİN/TL", kur, Orta(kur)));
-                beklenen.Add(("ALTIN/Gram", Json("golds/gram-altin/latest"), Orta(Json("golds/gram-altin/latest"))));
-                beklenen.Add(("ALTIN/Ons", Json("golds/ons/latest"), Orta(Json("golds/ons/latest"))));
+                void Ekle(string ad, JToken nokta) => beklenen.Add((ad, nokta, Orta(nokta)));
+                Ekle("ALTIN/Gram", Json("golds/gram-altin/latest"));
+                Ekle("ALTIN/Ons", Json("golds/ons/latest"));
                 foreach (JToken endeks in Json("endeks/all/latest"))
                     beklenen.Add(((string)endeks["code"] == "BRENT" ? "Brent Petrol" : "Dolar Endeksi", endeks, Math.Round((decimal)endeks["selling"], 4)));
-                beklenen.Add(("Bitcoin", Json("coins/bitcoin/latest"), Orta(Json("coins/bitcoin/latest"))));
-                beklenen.Add(("EURO/USD", Json("parite/EURUSD/latest")[0], Orta(Json("parite/EURUSD/latest")[0])));
+                Ekle("Bitcoin", Json("coins/bitcoin/latest"));
+                Ekle("EURO/USD", Json("parite/EURUSD/latest")[0]);
 
                 Assert.Equal(new[] { "BIST 100", "USD/TL", "EUR/TL", "STERLİN/TL", "ALTIN/Gram", "ALTIN/Ons", "Brent Petrol", "Dolar Endeksi", "Bitcoin", "EURO/USD" },
                              beklenen.Select(b => b.ad));
@@ -199,8 +200,7 @@ namespace ZenroTix.Tests
             {
                 PiyasaOzetiForm piyasa = Bul<PiyasaOzetiForm>(form, "piyasaOzetiForm1");
                 var once = piyasa.DataSource.ToList();
-                long simdi = SaatiDurdur() + 7;
-                Services.Sunucu.Saat = () => simdi;
+                SaatiDurdur(7);
                 Cagir(piyasa, "timerPiyasaVerileri_Tick", piyasa, EventArgs.Empty);
                 JToken son = Json("currencies/USD/latest");
                 Assert.Equal(once.Skip(1), piyasa.DataSource.Take(once.Count - 1));

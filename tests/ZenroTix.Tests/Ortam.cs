@@ -30,10 +30,10 @@ namespace ZenroTix.Tests
             Yonlendirme.Kur(Sunucu.Taban);
         }
 
-        /// <summary>Holds the stand-in's clock at now, so the test reads what the program read.</summary>
-        internal static long SaatiDurdur()
+        /// <summary>Holds the stand-in's clock at now (or some seconds on), so the test reads what the program read.</summary>
+        internal static long SaatiDurdur(int saniyeSonra = 0)
         {
-            long simdi = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            long simdi = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + saniyeSonra;
             Sunucu.Saat = () => simdi;
             return simdi;
         }
