@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -63,7 +64,12 @@ namespace DevExpress.XtraEditors
             {
                 int index = i;
                 var button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, AutoCheck = false, Checked = i == selectedIndex };
-                button.Click += (s, e) => { if (!ReadOnly) SelectedIndex = index; };
+                button.Click += (s, e) =>
+                {
+                    if (!ReadOnly) SelectedIndex = index;
+                    for (int j = 0; j < Controls.Count; j++)
+                        ((RadioButton)Controls[j]).Checked = j == selectedIndex;
+                };
                 Controls.Add(button);
             }
             base.OnCreateControl();
@@ -248,12 +254,13 @@ namespace DevExpress.XtraLayout
 
 namespace DevExpress.XtraSplashScreen
 {
-    /// <summary>Shows an instance of the wait-form type over the parent until it is closed.</summary>
+    /// <summary>Shows an instance of the wait-form type over the parent, on a thread of its own, until it is closed.</summary>
     public class SplashScreenManager
     {
         readonly Control parent;
         readonly Type waitFormType;
         Form waitForm;
+        Thread waitThread;
 
         public SplashScreenManager(Control parentForm, Type waitFormType, bool useFadeIn, bool useFadeOut, Type parentType)
         {
@@ -266,19 +273,26 @@ namespace DevExpress.XtraSplashScreen
         public void ShowWaitForm()
         {
             if (waitForm != null || waitFormType == null) return;
-            waitForm = (Form)Activator.CreateInstance(waitFormType);
             Rectangle area = parent.IsHandleCreated && parent.Visible ? parent.RectangleToScreen(parent.ClientRectangle) : Screen.PrimaryScreen.WorkingArea;
-            waitForm.StartPosition = FormStartPosition.Manual;
-            waitForm.Location = new Point(area.X + (area.Width - waitForm.Width) / 2, area.Y + (area.Height - waitForm.Height) / 2);
-            waitForm.Show();
-            waitForm.Refresh();
+            var shown = new ManualResetEvent(false);
+            waitThread = new Thread(() =>
+            {
+                var form = (Form)Activator.CreateInstance(waitFormType);
+                form.StartPosition = FormStartPosition.Manual;
+                form.Location = new Point(area.X + (area.Width - form.Width) / 2, area.Y + (area.Height - form.Height) / 2);
+                form.Shown += (s, e) => { waitForm = form; shown.Set(); };
+                Application.Run(form);
+            }) { IsBackground = true };
+            waitThread.SetApartmentState(ApartmentState.STA);
+            waitThread.Start();
+            shown.WaitOne();
         }
 
         public void CloseWaitForm()
         {
             if (waitForm == null) return;
-            waitForm.Close();
-            waitForm.Dispose();
+            waitForm.Invoke(new Action(waitForm.Close));
+            waitThread.Join();
             waitForm = null;
         }
     }
