@@ -50,10 +50,15 @@ namespace DevExpress.XtraEditors
             {
                 if (value == selectedIndex) return;
                 selectedIndex = value;
-                for (int i = 0; i < Controls.Count; i++)
-                    ((RadioButton)Controls[i]).Checked = i == value;
+                MarkSelected();
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        void MarkSelected()
+        {
+            for (int i = 0; i < Controls.Count; i++)
+                ((RadioButton)Controls[i]).Checked = i == selectedIndex;
         }
 
         public object EditValue => selectedIndex >= 0 && selectedIndex < Properties.Items.Count ? Properties.Items[selectedIndex].Value : null;
@@ -67,8 +72,7 @@ namespace DevExpress.XtraEditors
                 button.Click += (s, e) =>
                 {
                     if (!ReadOnly) SelectedIndex = index;
-                    for (int j = 0; j < Controls.Count; j++)
-                        ((RadioButton)Controls[j]).Checked = j == selectedIndex;
+                    MarkSelected();
                 };
                 Controls.Add(button);
             }
