@@ -146,7 +146,7 @@ namespace ZenroTix
             // diagram null here.
             SwiftPlotDiagram diagram = chartControl1.Diagram as SwiftPlotDiagram;
             diagram.AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Second;
-            chartControl1.Series[0].ValueDataMembersSerializable = "Satis";
+            chartControl1.Series[0].ValueDataMembersSerializable = "satis";
             chartControl1.Series[0].View = view;
             chartControl1.Titles[0].Text = "Canlı Grafik " + baslik + " Satış";
 
@@ -156,10 +156,9 @@ namespace ZenroTix
 
             foreach (KeyValuePair<string, decimal> kvp in dailyValue)
             {
-                // Keys come back as "dd/MM/yyyy HH:mm:ss" strings and are parsed with the current
-                // culture. That culture must read day/month in this order, or the parse fails or
-                // swaps day and month.
-                SensorIndicationItem item = new SensorIndicationItem(Convert.ToDateTime(kvp.Key), kvp.Value);
+                // Keys come back as "dd/MM/yyyy HH:mm:ss" strings in the current culture and are
+                // read back with that same format, whatever the culture's day/month order.
+                SensorIndicationItem item = new SensorIndicationItem(DateTime.ParseExact(kvp.Key, "dd/MM/yyyy HH:mm:ss", null), kvp.Value);
                 dataSource.Add(item);
 
             }
@@ -183,7 +182,10 @@ namespace ZenroTix
             Dictionary<string, decimal> dailyValue = GetJsonDATA(url, "30", "true", baslik);
             foreach (KeyValuePair<string, decimal> kvp in dailyValue)
             {
-                SensorIndicationItem item = new SensorIndicationItem(Convert.ToDateTime(kvp.Key), kvp.Value);
+                SensorIndicationItem item = new SensorIndicationItem(DateTime.ParseExact(kvp.Key, "dd/MM/yyyy HH:mm:ss", null), kvp.Value);
+                // A reading that has not changed since the last point is not appended again.
+                if (dataSource.Count > 0 && dataSource[dataSource.Count - 1].TimeStamp == item.TimeStamp)
+                    continue;
                 dataSource.Add(item);
                 // Each new point removes at most one old point, so the window holds 10 points only
                 // once it has dropped to that size. A longer initial series shrinks back only as
@@ -524,11 +526,9 @@ namespace ZenroTix
 
 
 
-            // Only chart types outside the BIST 100, gold and crypto names come here, and only
-            // this branch applies the time filter. "Gümüş" contains neither "Altın" nor "Bilezik",
-            // so silver is handled here, while the other gold items always get the whole daily
-            // series.
-            if (chartType != "BIST 100" && !chartType.Contains("Altın") && !chartType.Contains("Bilezik") && !chartType.Contains("Kripto"))
+            // Every chart type but BIST 100 and the crypto names comes here, gold items included,
+            // and only this branch applies the time filter.
+            if (chartType != "BIST 100" && !chartType.Contains("Kripto"))
             {
                 //Anlik zamandaki verilerin istenmesi
                 if (anlik == "true")
@@ -607,7 +607,8 @@ namespace ZenroTix
             }
 
 
-            if (chartType.Contains("Altın") || chartType.Contains("Bilezik"))
+            // Gold items whose reply gave no point above get the item's single latest value.
+            if (dict_DDoviz.Count == 0 && (chartType.Contains("Altın") || chartType.Contains("Bilezik")))
             {
                 // An empty daily reply falls back to the item's single latest value. A chartType
                 // with no matching name leaves the URL empty, pingControl then fails, and the list
@@ -697,7 +698,7 @@ namespace ZenroTix
                         }
                         else if (chartType == "Bitcoin Cash Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/litecoin/latest";
+                            urllatestGold = "https://www.doviz.com/api/v1/coins/bitcoin-cash/latest";
                         }
                         else if (chartType == "IOTA Kripto")
                         {

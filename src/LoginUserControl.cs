@@ -17,8 +17,7 @@ namespace ZenroTix
             layoutControl.Dock = DockStyle.Fill;
             RichTextBox memoEdit1 = new RichTextBox
             {
-                ReadOnly = true,
-                SelectionAlignment = HorizontalAlignment.Center
+                ReadOnly = true
             };
             DevExpress.XtraEditors.PanelControl panelControl1 = new DevExpress.XtraEditors.PanelControl { Height = 10 };
 
@@ -34,6 +33,9 @@ namespace ZenroTix
                 "Uygulamamızda yer alan her türlü bilgi, resim, açıklama ve haber bilgi verme amaçlıdır. Kullanıcı hiçbir şekilde web sitesinde yer alan bilgilerin hatalı olduğu ya da bu bilgilere istinaden zarara uğradığı iddiasında bulunamaz." +
                 "Uygulamamızda yer alan döviz,altın ve borsa verileri, www.doviz.com sitesinden anlık olarak alınmaktadır. Verilerin getirilmesinde yaşanabilecek herhangi bir aksaklıktan kaynaklanan hatalardan, ve zararlardan www.yatirimportal.example sorumlu tutulamaz." +
                 "Uygulamamızda üye kullanıcılar tarafından paylaşılan yorum, haber ve benzeri içeriklerin doğruluğu konusunda hiçbir garanti sunulmamaktadır. Bu içeriklerin doğruluğunun teyidi, ilgili içeriği dikkate alan kullanıcıların sorumluluğunda olup söz konusu paylaşımların dikkate alınması neticesinde kullanıcı taraflı doğabilecek maddi ve manevi hiçbir zarardan, sitemiz,uygulamamız veya site ve ilgili paylaşımların sahibi kullanıcılar kesinlikle sorumlu tutulamaz." + Environment.NewLine;
+            // The whole text is centred once it is in the box; assigning Text resets the alignment.
+            memoEdit1.SelectAll();
+            memoEdit1.SelectionAlignment = HorizontalAlignment.Center;
 
             // The empty caption with TextVisible off hides the label column, so the editor spans
             // the full width of the layout.

@@ -122,9 +122,8 @@ namespace ZenroTix
             SwiftPlotDiagram diagram = chartControl1.Diagram as SwiftPlotDiagram;
             diagram.AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Second;
 
-            // "Satis" must match a member name on SensorIndicationItem; the field Satis matches
-            // it, not the lowercase satis property.
-            chartControl1.Series[0].ValueDataMembersSerializable = "Satis";             // seri datasının data member ı
+            // "satis" must match a public property name on SensorIndicationItem.
+            chartControl1.Series[0].ValueDataMembersSerializable = "satis";             // seri datasının data member ı
             chartControl1.Series[0].View = myView;
             // The "Satış" suffix is left off for index and parity titles; Bitcoin is marked in
             // dollars.
@@ -138,9 +137,9 @@ namespace ZenroTix
             jsonDATA = GetJsonDATA(url, time, "false",baslik);
             foreach (var item in jsonDATA)
             {
-                // Keys were written as dd/MM/yyyy HH:mm:ss and are parsed back with the current
-                // culture, so the day and month order depends on that culture.
-                SensorIndicationItem sii = new SensorIndicationItem(Convert.ToDateTime(item.Key), item.Value);
+                // Keys were written as dd/MM/yyyy HH:mm:ss in the current culture and are parsed
+                // back with that same format, whatever the culture's day and month order.
+                SensorIndicationItem sii = new SensorIndicationItem(DateTime.ParseExact(item.Key, "dd/MM/yyyy HH:mm:ss", null), item.Value);
                 DataSource.Add(sii);
             }
             // chart kontrolünü bağlantı kurdum
@@ -165,7 +164,10 @@ namespace ZenroTix
             
             foreach (var item in jsonDATA)
             {
-                SensorIndicationItem sii = new SensorIndicationItem(Convert.ToDateTime(item.Key), item.Value);
+                SensorIndicationItem sii = new SensorIndicationItem(DateTime.ParseExact(item.Key, "dd/MM/yyyy HH:mm:ss", null), item.Value);
+                // A reading that has not changed since the last point is not appended again.
+                if (DataSource.Count > 0 && DataSource[DataSource.Count - 1].TimeStamp == sii.TimeStamp)
+                    continue;
                 DataSource.Add(sii);
                 // Sliding window: with 10 points, adding an 11th removes index 0, so the count
                 // stays at 10 after every added point.
@@ -229,23 +231,23 @@ namespace ZenroTix
                     }
 
 
-                    // A failed ping leaves this list null, and the AddRange below then throws, so
-                    // any unreachable feed empties the panel.
-                    List<Dovizcom> myCurrList = null;
+                    // A failed ping leaves a list empty, so an unreachable feed only drops its own
+                    // tiles.
+                    List<Dovizcom> myCurrList = new List<Dovizcom>();
                     if (pingControl(urlCurrencyAllLatest)){
                         string myCurrAsString = client1.DownloadString(urlCurrencyAllLatest);
                         myCurrList = JsonConvert.DeserializeObject<List<Dovizcom>>(myCurrAsString);
                     }
 
 
-                    List<Altin> myGramAltin = null;
+                    List<Altin> myGramAltin = new List<Altin>();
                     if (pingControl(urlAltinGramLatest))
                     {
                         string urlAltinG = "[" + client1.DownloadString(urlAltinGramLatest) + "]";
                         myGramAltin = JsonConvert.DeserializeObject<List<Altin>>(urlAltinG);
                     }
 
-                    List<Altin> myOnsAltin = null;
+                    List<Altin> myOnsAltin = new List<Altin>();
                     if (pingControl(urlAltinOnsLatest))
                     {
                         string urlAltinOns = "[" + client1.DownloadString(urlAltinOnsLatest) + "]";
@@ -254,7 +256,7 @@ namespace ZenroTix
 
 
                     //Endeksleri Çekme
-                    List<Dovizcom> myEndeks = null;
+                    List<Dovizcom> myEndeks = new List<Dovizcom>();
                     if (pingControl(urlEndeksAllLatest))
                     {
                         string urlEndeks = client1.DownloadString(urlEndeksAllLatest);
@@ -262,7 +264,7 @@ namespace ZenroTix
                     }
 
 
-                    List<Kripto> myBit = null;
+                    List<Kripto> myBit = new List<Kripto>();
                     if (pingControl(urlBitcoinLatest))
                     {
                         string urlBitcoin = "[" + client1.DownloadString(urlBitcoinLatest) + "]";
@@ -747,7 +749,7 @@ namespace ZenroTix
                             }
                             else if (chartType == "Bitcoin Cash Kripto")
                             {
-                                kriptoUrl = "https://www.doviz.com/api/v1/coins/litecoin/latest";
+                                kriptoUrl = "https://www.doviz.com/api/v1/coins/bitcoin-cash/latest";
                             }
                             else if (chartType == "IOTA Kripto")
                             {
@@ -1122,9 +1124,8 @@ namespace ZenroTix
         #region SatışKlasoru
 
         /// <summary>
-        /// Holds one chart point: TimeStamp is the argument member and the private field Satis is
-        /// the value member, because the series binds to the name "Satis" rather than the public
-        /// satis property.
+        /// Holds one chart point: TimeStamp is the argument member and the public satis property
+        /// is the value member.
         /// </summary>
         public class SensorIndicationItem
         {

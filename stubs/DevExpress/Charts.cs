@@ -164,7 +164,8 @@ namespace DevExpress.XtraCharts
     }
 
     /// <summary>
-    /// Reads the first series' points when DataSource is set and on RefreshData, and draws them
+    /// Reads the first series' points (public properties, names matched exactly) when DataSource
+    /// is set and on RefreshData, and draws them
     /// in argument order with the first and last argument and the lowest and highest value as
     /// labels. BeginInit holds the drawing until EndInit.
     /// </summary>
@@ -219,8 +220,8 @@ namespace DevExpress.XtraCharts
                 foreach (object item in items)
                 {
                     PropertyDescriptorCollection members = TypeDescriptor.GetProperties(item);
-                    object argument = members.Find(series.ArgumentDataMember ?? "", true)?.GetValue(item);
-                    object value = members.Find((series.ValueDataMembersSerializable ?? "").Split(';')[0], true)?.GetValue(item);
+                    object argument = members.Find(series.ArgumentDataMember ?? "", false)?.GetValue(item);
+                    object value = members.Find((series.ValueDataMembersSerializable ?? "").Split(';')[0], false)?.GetValue(item);
                     if (argument != null && value != null) read.Add(new KeyValuePair<object, double>(argument, Convert.ToDouble(value)));
                 }
             points = read.OrderBy(p => Position(p.Key)).ToList();

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
@@ -15,6 +16,7 @@ using DevExpress.XtraGrid.Views.Tile;
 using DevExpress.XtraEditors.ViewInfo;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using Services;
 using ZenroTix.ServiceReferenceKonuHaber;
 using static ZenroTix.Tests.Ortam;
 
@@ -28,14 +30,15 @@ namespace ZenroTix.Tests
 
         static string Baslik(Control panel) => Bul<ChartControl>(panel, "chartControl1").Titles[0].Text;
 
-        /// <summary>The chart's points, each checked against the daily feed's selling at its time.</summary>
+        /// <summary>The chart's points, each checked against the daily feed's selling at its time, and all drawn.</summary>
         static List<DateTime> Noktalar(PiyasaOzetiForm piyasa, string gunluk, string alan = "selling") =>
-            Noktalar(piyasa.DataSource.Select(n => (n.TimeStamp, n.satis)), gunluk, alan);
+            Noktalar(piyasa, piyasa.DataSource.Select(n => (n.TimeStamp, n.satis)), gunluk, alan);
 
-        static List<DateTime> Noktalar(AltinForm altin, string gunluk) => Noktalar(altin.DataSource.Select(n => (n.TimeStamp, n.satis)), gunluk, "selling");
+        static List<DateTime> Noktalar(AltinForm altin, string gunluk) => Noktalar(altin, altin.DataSource.Select(n => (n.TimeStamp, n.satis)), gunluk, "selling");
 
-        static List<DateTime> Noktalar(IEnumerable<(DateTime zaman, decimal satis)> kaynak, string gunluk, string alan)
+        static List<DateTime> Noktalar(Control panel, IEnumerable<(DateTime zaman, decimal satis)> kaynak, string gunluk, string alan)
         {
+            Assert.Equal(kaynak.Count(), ((System.Collections.ICollection)Alan(Bul<ChartControl>(panel, "chartControl1"), "points")).Count);
             Dictionary<DateTime, decimal> gun = Json(gunluk).ToDictionary(Yerel, n => (decimal)n[alan]);
             foreach (var nokta in kaynak)
                 Assert.Equal(gun[nokta.zaman], nokta.satis);
@@ -181,15 +184,36 @@ namespace ZenroTix.Tests
                 GridControl grid = Bul<GridControl>(altin, "gridControlPiyasaVerileri");
                 var view = (GridView)grid.MainView;
                 Assert.Equal("Canlı Grafik Çeyrek Altın Satış", Baslik(altin));
-                Assert.Equal(1440, Noktalar(altin, "golds/ceyrek-altin/daily").Count);
+                PencereIcinde(Noktalar(altin, "golds/ceyrek-altin/daily"), 60);
+                ((RadioButton)Bul<RadioGroup>(altin, "radioGroup1").Controls[2]).PerformClick();
+                PencereIcinde(Noktalar(altin, "golds/ceyrek-altin/daily"), 30);
 
                 Tikla(grid, view.CellBounds(4, 1));
                 Assert.Equal(4, view.FocusedRowHandle);
                 Assert.Equal("Canlı Grafik Gümüş Satış", Baslik(altin));
                 PencereIcinde(Noktalar(altin, "golds/gumus/daily"), 60);
 
-                ((RadioButton)Bul<RadioGroup>(altin, "radioGroup1").Controls[2]).PerformClick();
-                PencereIcinde(Noktalar(altin, "golds/gumus/daily"), 30);
+                // The timer appends the latest reading once; an unchanged one is not appended again.
+                SaatiDurdur(7);
+                Cagir(altin, "timerPiyasaVerileri_Tick", altin, EventArgs.Empty);
+                var once = altin.DataSource.ToList();
+                Assert.Equal(Yerel(Json("golds/gumus/latest")), once.Last().TimeStamp);
+                Cagir(altin, "timerPiyasaVerileri_Tick", altin, EventArgs.Empty);
+                Assert.Equal(once, altin.DataSource);
+
+                // A month-first culture reads the chart's times back too, on a day above 12.
+                Sunucu.Saat = () => 1768910400;
+                CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                try
+                {
+                    Cagir(altin, "GenerateInitialData", "https://www.doviz.com/api/v1/golds/ceyrek-altin/daily", "Çeyrek Altın", "60");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = kultur;
+                }
+                Assert.Equal(1440, Noktalar(altin, "golds/ceyrek-altin/daily").Count);
             }
         }
 
@@ -206,11 +230,15 @@ namespace ZenroTix.Tests
                 Assert.Equal(once.Skip(1), piyasa.DataSource.Take(once.Count - 1));
                 Assert.Equal(Yerel(son), piyasa.DataSource.Last().TimeStamp);
                 Assert.Equal((decimal)son["selling"], piyasa.DataSource.Last().satis);
+                var sonra = piyasa.DataSource.ToList();
+                Cagir(piyasa, "timerPiyasaVerileri_Tick", piyasa, EventArgs.Empty);
+                Assert.Equal(sonra, piyasa.DataSource);
                 Assert.Equal("USD/TL", ((DovizTask)((TileView)Bul<GridControl>(piyasa, "gridControlPiyasaVerileri").MainView).GetRow(1)).parabirim);
 
                 ((RadioButton)Bul<RadioGroup>(piyasa, "radioGroup1").Controls[0]).PerformClick();
                 int az = piyasa.DataSource.Count;
                 Assert.InRange(az, 3, 10);
+                SaatiDurdur(8);
                 Cagir(piyasa, "timerPiyasaVerileri_Tick", piyasa, EventArgs.Empty);
                 Assert.Equal(az + 1, piyasa.DataSource.Count);
 

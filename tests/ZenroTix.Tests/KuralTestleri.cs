@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Tile;
 using Services;
@@ -36,9 +37,34 @@ namespace ZenroTix.Tests
             }
         }
 
-        [Fact]
-        public void KurGuncelVeriDoldur_Besleme_CokerseTabloBosKalir()
+        /// <summary>Sends one feed's requests to a closed port.</summary>
+        sealed class Kesik : IWebRequestCreate
         {
+            internal string Taban = "http://localhost:1";
+            public WebRequest Create(Uri uri) => WebRequest.CreateHttp(Taban + uri.PathAndQuery);
+        }
+
+        [Fact]
+        public void KurGuncelVeriDoldur_CokenBesleme()
+        {
+            // One feed down drops only its own tile.
+            var ons = new Kesik();
+            WebRequest.RegisterPrefix("https://www.doviz.com/api/v1/golds/ons/", ons);
+            try
+            {
+                using (var piyasa = new PiyasaOzetiForm())
+                {
+                    var view = (TileView)Bul<GridControl>(piyasa, "gridControlPiyasaVerileri").MainView;
+                    Assert.Equal(new[] { "BIST 100", "USD/TL", "EUR/TL", "STERLİN/TL", "ALTIN/Gram", "Brent Petrol", "Dolar Endeksi", "Bitcoin", "EURO/USD", null },
+                                 Enumerable.Range(0, 10).Select(i => ((DovizTask)view.GetRow(i))?.parabirim));
+                }
+            }
+            finally
+            {
+                ons.Taban = Sunucu.Taban;
+            }
+
+            // The BIST feed, which is not checked first, down empties the whole panel.
             Yonlendirme.Kur("http://localhost:1");
             try
             {
