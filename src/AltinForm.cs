@@ -535,25 +535,23 @@ namespace ZenroTix
                 {
                     foreach (DailyDoviz item in deserializedProduct)
                     {
-                        DailyDoviz property = item;
                         // Keys are timestamps formatted to the second and are added with
                         // Dictionary.Add. Two items in the same second would throw, and this is
                         // outside the try block.
-                        property.update_date = Metotlar.ConvertEpochTime(property.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                        dict_DDoviz.Add(property.update_date, property.selling);
+                        item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                        dict_DDoviz.Add(item.update_date, item.selling);
                     }
                 }
                 else	//Belirtilen dakikaya göre değerlerin istenmesi
                 {
                     foreach (DailyDoviz item in deserializedProduct)
                     {
-                        DailyDoviz property = item;
                         // time is in minutes. For example, time "60" keeps only points newer than
                         // now minus 60 minutes.
-                        if (Metotlar.ConvertEpochTime(property.update_date) > DateTime.Now.AddMinutes(Convert.ToDouble(time) * -1))
+                        if (Metotlar.ConvertEpochTime(item.update_date) > DateTime.Now.AddMinutes(Convert.ToDouble(time) * -1))
                         {
-                            property.update_date = Metotlar.ConvertEpochTime(property.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                            dict_DDoviz.Add(property.update_date, property.selling);
+                            item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                            dict_DDoviz.Add(item.update_date, item.selling);
                         }
                     }
 
@@ -563,9 +561,8 @@ namespace ZenroTix
                     {
                         foreach (DailyDoviz item in deserializedProduct)
                         {
-                            DailyDoviz property = item;
-                            property.update_date = Metotlar.ConvertEpochTime(property.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                            dict_DDoviz.Add(property.update_date, property.selling);
+                            item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                            dict_DDoviz.Add(item.update_date, item.selling);
                         }
                     }
                 }
@@ -598,11 +595,10 @@ namespace ZenroTix
 
                 foreach (DailyDoviz item in deserializedProduct)
                 {
-                    DailyDoviz property = item;
-                    property.update_date = Metotlar.ConvertEpochTime(property.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                    item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                     // The index series takes its value from latest, whereas the other branches use
                     // selling.
-                    dict_DDoviz.Add(property.update_date, property.latest);
+                    dict_DDoviz.Add(item.update_date, item.latest);
                 }
             }
 
@@ -669,9 +665,8 @@ namespace ZenroTix
                 }
                 foreach (DailyDoviz item in deserializedProduct)
                 {
-                    DailyDoviz property = item;
-                    property.update_date = Metotlar.ConvertEpochTime(property.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                    dict_DDoviz.Add(property.update_date, property.selling);
+                    item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                    dict_DDoviz.Add(item.update_date, item.selling);
                 }
 
             }
@@ -737,9 +732,8 @@ namespace ZenroTix
 
                 foreach (DailyDoviz item in deserializedProduct)
                 {
-                    DailyDoviz property = item;
-                    property.update_date = Metotlar.ConvertEpochTime(property.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                    dict_DDoviz.Add(property.update_date, property.selling);
+                    item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                    dict_DDoviz.Add(item.update_date, item.selling);
                 }
             }
 

@@ -594,25 +594,23 @@ namespace ZenroTix
                 {
                     foreach (var item in dailyDoviz)
                     {
-                        DailyDoviz olddd = item;
-                        olddd.update_date = Metotlar.ConvertEpochTime(olddd.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                        item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                         // Keys are formatted dates, so two entries with the same update second
                         // make Dictionary.Add throw; the caller reads them back with
                         // Convert.ToDateTime.
-                        jsonDB.Add(olddd.update_date, olddd.selling);
+                        jsonDB.Add(item.update_date, item.selling);
                     }
                 }
                 else
                 {
                     foreach (var item in dailyDoviz)
                     {
-                        DailyDoviz olddd = item;
                         // Keeps only points newer than now minus time minutes; for time "60" a
                         // point from 45 minutes ago is kept, one from 90 minutes ago is not.
-                        if (Metotlar.ConvertEpochTime(olddd.update_date) > DateTime.Now.AddMinutes(Convert.ToDouble(time) * -1))
+                        if (Metotlar.ConvertEpochTime(item.update_date) > DateTime.Now.AddMinutes(Convert.ToDouble(time) * -1))
                         {
-                            olddd.update_date = Metotlar.ConvertEpochTime(olddd.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                            jsonDB.Add(olddd.update_date, olddd.selling);
+                            item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                            jsonDB.Add(item.update_date, item.selling);
                         }
                     }
 
@@ -622,9 +620,8 @@ namespace ZenroTix
                     {
                         foreach (DailyDoviz item in dailyDoviz)
                         {
-                            DailyDoviz olddd = item;
-                            olddd.update_date = Metotlar.ConvertEpochTime(olddd.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                            jsonDB.Add(olddd.update_date, olddd.selling);
+                            item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                            jsonDB.Add(item.update_date, item.selling);
                         }
                     }
                 }
@@ -655,10 +652,9 @@ namespace ZenroTix
                 }
                 foreach (var item in dailyDoviz)
                 {
-                    DailyDoviz olddd = item;
-                    olddd.update_date = Metotlar.ConvertEpochTime(olddd.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                    item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                     // BIST 100 records carry their value in latest rather than selling.
-                    jsonDB.Add(olddd.update_date, olddd.latest);
+                    jsonDB.Add(item.update_date, item.latest);
                 }
 
 
@@ -723,9 +719,8 @@ namespace ZenroTix
 
                 foreach (var item in dailyDoviz)
                 {
-                    DailyDoviz olddd = item;
-                    olddd.update_date = Metotlar.ConvertEpochTime(olddd.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                    jsonDB.Add(olddd.update_date, olddd.selling);
+                    item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                    jsonDB.Add(item.update_date, item.selling);
                 }
             }
 
@@ -787,9 +782,8 @@ namespace ZenroTix
 
                 foreach (var item in dailyDoviz)
                 {
-                    DailyDoviz olddd = item;
-                    olddd.update_date = Metotlar.ConvertEpochTime(olddd.update_date).ToString("dd/MM/yyyy HH:mm:ss");
-                    jsonDB.Add(olddd.update_date, olddd.selling); ;
+                    item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
+                    jsonDB.Add(item.update_date, item.selling);
                 }
             }
             GC.Collect();
