@@ -253,7 +253,7 @@ namespace ZenroTix
                                 list2.Remove(item);
                                 break;
                             }
-                        };
+                        }
                         jsonObject.AddRange(list2);
                     }
 
@@ -292,7 +292,7 @@ namespace ZenroTix
 
 
                 oran = "% " + Math.Round(p.change_rate, 2).ToString() //bu noktada "rate" değişkeninin anlamı farklı olduğu için değiştirildi
-            }).AsEnumerable()
+            })
             .Where(x => x.parabirim == "Çeyrek Altın" || x.parabirim == "Yarım Altın" ||
             x.parabirim == "Tam Altın" || x.parabirim == "Cumhuriyet Altını" || x.parabirim == "Gümüş" || x.parabirim == "14 Ayar Altın" ||
             x.parabirim == "18 Ayar Altın" || x.parabirim == "22 Ayar Bilezik");
@@ -514,7 +514,7 @@ namespace ZenroTix
                     deserializedProduct = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return dict_DDoviz;
             }
@@ -586,7 +586,7 @@ namespace ZenroTix
 
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         return dict_DDoviz;
                     }
@@ -657,7 +657,7 @@ namespace ZenroTix
 
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         return dict_DDoviz;
                     }
@@ -723,7 +723,7 @@ namespace ZenroTix
 
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         return dict_DDoviz;
                     }

@@ -105,7 +105,6 @@ namespace ZenroTix
             // The wait form is shown before the network calls and closed at the end; an exception
             // in between leaves it open.
             splashScreenManager1.ShowWaitForm();
-            Dictionary<string, decimal> jsonDATA = new Dictionary<string, decimal>();
             // Remove data left-over from previous selection, event raise
             DataSource.Clear();
 
@@ -134,7 +133,7 @@ namespace ZenroTix
                 baslik == "Dolar Endeksi" ? "" : "Satış");
             chartControl1.Titles[0].Text = txtBaslik;
 
-            jsonDATA = GetJsonDATA(url, time, "false",baslik);
+            Dictionary<string, decimal> jsonDATA = GetJsonDATA(url, time, "false",baslik);
             foreach (var item in jsonDATA)
             {
                 // Keys were written as dd/MM/yyyy HH:mm:ss in the current culture and are parsed
@@ -157,10 +156,9 @@ namespace ZenroTix
         //anlık geçen veriyi chartta gösterir
         internal void GeneratelatestData(string url,string baslik)
         {
-            Dictionary<string, decimal> jsonDATA = new Dictionary<string, decimal>();
             // Live refresh always asks with a 30 minute window and anlik "true"; with "true" the
             // window is not applied, and every returned entry is appended.
-            jsonDATA = GetJsonDATA(url, "30", "true",baslik);
+            Dictionary<string, decimal> jsonDATA = GetJsonDATA(url, "30", "true",baslik);
             
             foreach (var item in jsonDATA)
             {
@@ -390,7 +388,6 @@ namespace ZenroTix
         {
             // Each tile sets the daily and latest URLs and title, then redraws with the current
             // time window.
-            TileView view = sender as TileView;
             if (e.Item.Text == "EUR/TL")
             {
                 urlDaily = urlEurodaily;
@@ -579,7 +576,7 @@ namespace ZenroTix
                         dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(allData.IndexOf("[") > -1 ? allData : "[" + allData + "]");
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
 
                     return jsonDB;
@@ -644,7 +641,7 @@ namespace ZenroTix
 
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             return jsonDB;
                         }
@@ -710,7 +707,7 @@ namespace ZenroTix
                                 dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(allData.IndexOf("[") > -1 ? allData : "[" + allData + "]");
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             return jsonDB;
                         }
@@ -773,7 +770,7 @@ namespace ZenroTix
                                 dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(allData.IndexOf("[") > -1 ? allData : "[" + allData + "]");
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             return jsonDB;
                         }
