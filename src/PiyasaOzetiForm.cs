@@ -25,7 +25,7 @@ namespace ZenroTix
         /// Cap on points kept during live updates; once the count passes 10, the oldest point is
         /// dropped on each add.
         /// </summary>
-        const int InitialDataPointsCount = 10;
+        const int MaxDataPointsCount = 10;
         private string urlDaily;
         private string urlLatest;
         private string chartBaslik;
@@ -83,7 +83,7 @@ namespace ZenroTix
             gridControlPiyasaVerileri.DataSource = KurGuncelVeriDoldur();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void PiyasaOzetiForm_Load(object sender, EventArgs e)
         {
             urlDaily = urlUSDdaily;
             urlLatest = urlUSDLatest;
@@ -169,7 +169,7 @@ namespace ZenroTix
                 DataSource.Add(sii);
                 // Sliding window: with 10 points, adding an 11th removes index 0, so the count
                 // stays at 10 after every added point.
-                if (DataSource.Count > InitialDataPointsCount)
+                if (DataSource.Count > MaxDataPointsCount)
                     DataSource.RemoveAt(0);
             }
             chartControl1.RefreshData();
@@ -214,18 +214,18 @@ namespace ZenroTix
                 {
                     // The BIST feed is not ping-checked; if it fails, the catch returns null for
                     // the whole panel.
-                    string urlBist = "[" + client1.DownloadString(urlBist100Latest) + "]";
-                    var lstBist = JsonConvert.DeserializeObject<List<Bist>>(urlBist);
-                    foreach (var nitem in lstBist)
+                    string bistAsString = "[" + client1.DownloadString(urlBist100Latest) + "]";
+                    var lstBist = JsonConvert.DeserializeObject<List<Bist>>(bistAsString);
+                    foreach (var item in lstBist)
                     {
-                        Dovizcom bList = new Dovizcom();
-                        bList.selling = nitem.latest;
-                        bList.buying = nitem.latest;
-                        bList.change_rate = nitem.change_rate;
-                        bList.code = "BIST 100";
-                        bList.full_name = "BIST 100";
-                        bList.update_date = nitem.update_date;
-                        myKur.Add(bList);
+                        Dovizcom bistKur = new Dovizcom();
+                        bistKur.selling = item.latest;
+                        bistKur.buying = item.latest;
+                        bistKur.change_rate = item.change_rate;
+                        bistKur.code = "BIST 100";
+                        bistKur.full_name = "BIST 100";
+                        bistKur.update_date = item.update_date;
+                        myKur.Add(bistKur);
                     }
 
 
@@ -241,15 +241,15 @@ namespace ZenroTix
                     List<Altin> myGramAltin = new List<Altin>();
                     if (pingControl(urlAltinGramLatest))
                     {
-                        string urlAltinG = "[" + client1.DownloadString(urlAltinGramLatest) + "]";
-                        myGramAltin = JsonConvert.DeserializeObject<List<Altin>>(urlAltinG);
+                        string altinGramAsString = "[" + client1.DownloadString(urlAltinGramLatest) + "]";
+                        myGramAltin = JsonConvert.DeserializeObject<List<Altin>>(altinGramAsString);
                     }
 
                     List<Altin> myOnsAltin = new List<Altin>();
                     if (pingControl(urlAltinOnsLatest))
                     {
-                        string urlAltinOns = "[" + client1.DownloadString(urlAltinOnsLatest) + "]";
-                        myOnsAltin = JsonConvert.DeserializeObject<List<Altin>>(urlAltinOns);
+                        string altinOnsAsString = "[" + client1.DownloadString(urlAltinOnsLatest) + "]";
+                        myOnsAltin = JsonConvert.DeserializeObject<List<Altin>>(altinOnsAsString);
                     }
 
 
@@ -257,16 +257,16 @@ namespace ZenroTix
                     List<Dovizcom> myEndeks = new List<Dovizcom>();
                     if (pingControl(urlEndeksAllLatest))
                     {
-                        string urlEndeks = client1.DownloadString(urlEndeksAllLatest);
-                        myEndeks = JsonConvert.DeserializeObject<List<Dovizcom>>(urlEndeks);
+                        string endeksAsString = client1.DownloadString(urlEndeksAllLatest);
+                        myEndeks = JsonConvert.DeserializeObject<List<Dovizcom>>(endeksAsString);
                     }
 
 
                     List<Kripto> myBit = new List<Kripto>();
                     if (pingControl(urlBitcoinLatest))
                     {
-                        string urlBitcoin = "[" + client1.DownloadString(urlBitcoinLatest) + "]";
-                        myBit = JsonConvert.DeserializeObject<List<Kripto>>(urlBitcoin);
+                        string bitcoinAsString = "[" + client1.DownloadString(urlBitcoinLatest) + "]";
+                        myBit = JsonConvert.DeserializeObject<List<Kripto>>(bitcoinAsString);
                     }
                    
                     // Order of adding sets tile order: BIST, currencies, gold, indexes, bitcoin,
@@ -276,34 +276,34 @@ namespace ZenroTix
                     myGramAltin.AddRange(myOnsAltin);
                     foreach (var item in myGramAltin)
                     {
-                        Dovizcom altinList = new Dovizcom();
-                        altinList.selling = item.selling;
-                        altinList.buying = item.buying;
-                        altinList.change_rate = item.change_rate;
-                        altinList.code = item.name;
-                        altinList.full_name = item.full_name;
-                        altinList.update_date = item.update_date;
-                        myKur.Add(altinList);
+                        Dovizcom altinKur = new Dovizcom();
+                        altinKur.selling = item.selling;
+                        altinKur.buying = item.buying;
+                        altinKur.change_rate = item.change_rate;
+                        altinKur.code = item.name;
+                        altinKur.full_name = item.full_name;
+                        altinKur.update_date = item.update_date;
+                        myKur.Add(altinKur);
                     }
 
                     myKur.AddRange(myEndeks);
                     foreach (var item in myBit)
                     {
-                        Dovizcom kriptoList = new Dovizcom();
-                        kriptoList.selling = item.selling;
-                        kriptoList.buying = item.buying;
-                        kriptoList.change_rate = item.change_rate;
-                        kriptoList.code = "bitcoin";
-                        kriptoList.full_name = item.full_name;
-                        kriptoList.update_date = item.update_date;
-                        myKur.Add(kriptoList);
+                        Dovizcom kriptoKur = new Dovizcom();
+                        kriptoKur.selling = item.selling;
+                        kriptoKur.buying = item.buying;
+                        kriptoKur.change_rate = item.change_rate;
+                        kriptoKur.code = "bitcoin";
+                        kriptoKur.full_name = item.full_name;
+                        kriptoKur.update_date = item.update_date;
+                        myKur.Add(kriptoKur);
                     }
 
                     if (pingControl(urlPariteLatest))
                     {
-                        string urlParite = client1.DownloadString(urlPariteLatest);
-                        var myPariteAsString = JsonConvert.DeserializeObject<List<Dovizcom>>(urlParite);
-                        myKur.AddRange(myPariteAsString);
+                        string pariteAsString = client1.DownloadString(urlPariteLatest);
+                        var myParite = JsonConvert.DeserializeObject<List<Dovizcom>>(pariteAsString);
+                        myKur.AddRange(myParite);
                     }
 
                 }
@@ -363,12 +363,12 @@ namespace ZenroTix
                 TileView view = gridControlPiyasaVerileri.MainView as TileView;
                 // The focused tile is saved and put back because rebinding the data source resets
                 // focus.
-                int x = view.FocusedRowHandle;
+                int focusedRowHandle = view.FocusedRowHandle;
 
                 gridControlPiyasaVerileri.BeginUpdate();
                 gridControlPiyasaVerileri.DataSource = KurGuncelVeriDoldur();
                 gridControlPiyasaVerileri.MainView = view;
-                view.FocusedRowHandle = x;
+                view.FocusedRowHandle = focusedRowHandle;
                 gridControlPiyasaVerileri.EndUpdate();
                 // The chart follows the URL and title of the last clicked tile.
                 GeneratelatestData(urlLatest, chartBaslik);
@@ -512,19 +512,19 @@ namespace ZenroTix
 
             // Element 2 is the arrow element bound to Icon; its "up" or "down" text picks the
             // image and is then replaced by the percentage.
-            TileItemElement element1 = e.Item.Elements[2];
+            TileItemElement arrowElement = e.Item.Elements[2];
 
-            if (element1.Text == "up")
+            if (arrowElement.Text == "up")
             {
-                element1.Image = Properties.Resources.upArrow;
-                element1.TextAlignment = TileItemContentAlignment.MiddleRight;
-                element1.Text = rw.oran;
+                arrowElement.Image = Properties.Resources.upArrow;
+                arrowElement.TextAlignment = TileItemContentAlignment.MiddleRight;
+                arrowElement.Text = rw.oran;
             }
             else
             {
-                element1.Image = Properties.Resources.downArrow;
-                element1.TextAlignment = TileItemContentAlignment.MiddleRight;
-                element1.Text = rw.oran;
+                arrowElement.Image = Properties.Resources.downArrow;
+                arrowElement.TextAlignment = TileItemContentAlignment.MiddleRight;
+                arrowElement.Text = rw.oran;
             }
         }
 
@@ -1092,7 +1092,7 @@ namespace ZenroTix
             this.Name = "PiyasaOzetiForm";
             this.Size = new System.Drawing.Size(587, 480);
             this.Tag = "PiyasaOzeti";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.PiyasaOzetiForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlPiyasaVerileri)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tileView1)).EndInit();
