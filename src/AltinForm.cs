@@ -26,7 +26,7 @@ namespace ZenroTix
     public class AltinForm : UserControl
     {
         //Grafik Toolbox değerleri
-        private const int InitialDataPointsCount = 10;
+        private const int MaxDataPointsCount = 10;
 
         string urlDaily;
         string urlLatest;
@@ -63,7 +63,7 @@ namespace ZenroTix
 
 
         string urlDaily18Ayar = "https://www.doviz.com/api/v1/golds/18-ayar-altin/daily";
-        string urlLatets18Ayar = "https://www.doviz.com/api/v1/golds/18-ayar-altin/latest";
+        string urlLatest18Ayar = "https://www.doviz.com/api/v1/golds/18-ayar-altin/latest";
 
 
         string urlDaily22AyarBilezik = "https://www.doviz.com/api/v1/golds/22-ayar-bilezik/daily";
@@ -101,7 +101,7 @@ namespace ZenroTix
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void AltinForm_Load(object sender, EventArgs e)
         {
 
 
@@ -190,7 +190,7 @@ namespace ZenroTix
                 // Each new point removes at most one old point, so the window holds 10 points only
                 // once it has dropped to that size. A longer initial series shrinks back only as
                 // fast as new points arrive.
-                if (dataSource.Count > InitialDataPointsCount)
+                if (dataSource.Count > MaxDataPointsCount)
                     dataSource.RemoveAt(0);
             }
             chartControl1.RefreshData();
@@ -232,8 +232,8 @@ namespace ZenroTix
         /// </summary>
         private void KurGuncelVeriDoldur()
         {
-            List<Altin> jsonObject = new List<Altin>();
-            List<Altin> list2 = null;
+            List<Altin> altinlar = new List<Altin>();
+            List<Altin> gelenAltinlar = null;
             using (var client = new WebClient())
             {
 
@@ -242,19 +242,19 @@ namespace ZenroTix
                     if (pingControl("https://www.doviz.com/api/v1/golds/all/latest"))
                     {
                         var content = client.DownloadString("https://www.doviz.com/api/v1/golds/all/latest");
-                        list2 = JsonConvert.DeserializeObject<List<Altin>>(content);
-                        // Removing from list2 inside its own foreach is allowed only because the
-                        // loop breaks right away. Without the break the next iteration would
-                        // throw. Only the first null entry is removed.
-                        foreach (Altin item in list2)
+                        gelenAltinlar = JsonConvert.DeserializeObject<List<Altin>>(content);
+                        // Removing from gelenAltinlar inside its own foreach is allowed only
+                        // because the loop breaks right away. Without the break the next
+                        // iteration would throw. Only the first null entry is removed.
+                        foreach (Altin item in gelenAltinlar)
                         {
                             if (item == null)
                             {
-                                list2.Remove(item);
+                                gelenAltinlar.Remove(item);
                                 break;
                             }
                         }
-                        jsonObject.AddRange(list2);
+                        altinlar.AddRange(gelenAltinlar);
                     }
 
                 }
@@ -265,12 +265,12 @@ namespace ZenroTix
             }
 
 
-            if (jsonObject == null)
+            if (altinlar == null)
                 return;
 
             // Names are mapped to their Turkish display names, and the Where then keeps only those
             // eight. Any other or null name from the service is dropped from the grid.
-            gridControlPiyasaVerileri.DataSource = jsonObject.Select(p => new AltinTask()
+            gridControlPiyasaVerileri.DataSource = altinlar.Select(p => new AltinTask()
             {
 
 
@@ -313,13 +313,13 @@ namespace ZenroTix
                 GridView view = gridControlPiyasaVerileri.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
 
                 //focus edilen tahvil seçimini yapıyoruz
-                int i = view.FocusedRowHandle;
+                int focusedRowHandle = view.FocusedRowHandle;
                 gridControlPiyasaVerileri.BeginUpdate();
                 // On a failed download this returns early and the grid keeps its previous rows.
                 KurGuncelVeriDoldur();
                 gridControlPiyasaVerileri.MainView = view;
                 //db binding sonrası önce kaybolan focus edilmeni veri tekrar tetikleniyor.
-                view.FocusedRowHandle = i;
+                view.FocusedRowHandle = focusedRowHandle;
                 gridControlPiyasaVerileri.EndUpdate();
                 //anlık Chart içerisindeki değer ekleniyor
                 GeneratelatestData(urlLatest, chartBaslik);
@@ -385,7 +385,7 @@ namespace ZenroTix
                     urlDaily = urlDailyCeyrek_altin;
                     urlLatest = urlLatestCeyrek_altin;
                     chartBaslik = "Çeyrek Altın";
-                    // time is only set in Form1_Load, so this loads with that span. Setting
+                    // time is only set in AltinForm_Load, so this loads with that span. Setting
                     // SelectedIndex afterwards can raise SelectedIndexChanged, which reloads the
                     // chart with the radio item's own span.
                     GenerateInitialData(urlDaily, chartBaslik, time);
@@ -439,7 +439,7 @@ namespace ZenroTix
                     break;
                 case "18 Ayar Altın":
                     urlDaily = urlDaily18Ayar;
-                    urlLatest = urlLatets18Ayar;
+                    urlLatest = urlLatest18Ayar;
                     chartBaslik = "18 Ayar Altın";
                     GenerateInitialData(urlDaily, chartBaslik, time);
                     radioGroup1.SelectedIndex = 5;
@@ -476,7 +476,7 @@ namespace ZenroTix
             //bir dictionary nesnesi gönderir
             //böylece hata almayız
 
-            List<DailyDoviz> deserializedProduct = null;
+            List<DailyDoviz> dailyDoviz = null;
             Dictionary<string, decimal> dict_DDoviz = new Dictionary<string, decimal>();
             string content = "";
 
@@ -504,14 +504,14 @@ namespace ZenroTix
                     // only the part before that key is deserialized. A reply with no "[" is a
                     // single object, so it is wrapped as "[...]" to fit the List<DailyDoviz>
                     // target.
-                    deserializedProduct = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
+                    dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
                 }
                 else
                 {
                     content = clientDovizDaily.DownloadString(url);
                     // "latest" endpoints reply with one object rather than an array, so a reply
                     // with no "[" is wrapped in brackets to let it deserialize as a one-item list.
-                    deserializedProduct = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
+                    dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
                 }
             }
             catch (Exception)
@@ -533,7 +533,7 @@ namespace ZenroTix
                 //Anlik zamandaki verilerin istenmesi
                 if (anlik == "true")
                 {
-                    foreach (DailyDoviz item in deserializedProduct)
+                    foreach (DailyDoviz item in dailyDoviz)
                     {
                         // Keys are timestamps formatted to the second and are added with
                         // Dictionary.Add. Two items in the same second would throw, and this is
@@ -544,7 +544,7 @@ namespace ZenroTix
                 }
                 else	//Belirtilen dakikaya göre değerlerin istenmesi
                 {
-                    foreach (DailyDoviz item in deserializedProduct)
+                    foreach (DailyDoviz item in dailyDoviz)
                     {
                         // time is in minutes. For example, time "60" keeps only points newer than
                         // now minus 60 minutes.
@@ -559,7 +559,7 @@ namespace ZenroTix
                     // the chart never goes blank just because the data is older than the span.
                     if (dict_DDoviz.Count == 0)
                     {
-                        foreach (DailyDoviz item in deserializedProduct)
+                        foreach (DailyDoviz item in dailyDoviz)
                         {
                             item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                             dict_DDoviz.Add(item.update_date, item.selling);
@@ -573,7 +573,7 @@ namespace ZenroTix
             {
                 // An empty daily list falls back to the index's latest value, so the chart gets at
                 // least one point.
-                if (deserializedProduct.Count == 0)
+                if (dailyDoviz.Count == 0)
                 {
                     clientDovizDaily = new WebClient();
                     content = "";
@@ -582,7 +582,7 @@ namespace ZenroTix
                         if (pingControl("http://www.doviz.com/api/v1/indexes/XU100/latest"))
                         {
                             content = clientDovizDaily.DownloadString("http://www.doviz.com/api/v1/indexes/XU100/latest");
-                            deserializedProduct = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
+                            dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
 
                         }
                     }
@@ -593,7 +593,7 @@ namespace ZenroTix
                     finally { clientDovizDaily.Dispose(); }
                 }
 
-                foreach (DailyDoviz item in deserializedProduct)
+                foreach (DailyDoviz item in dailyDoviz)
                 {
                     item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                     // The index series takes its value from latest, whereas the other branches use
@@ -609,7 +609,7 @@ namespace ZenroTix
                 // An empty daily reply falls back to the item's single latest value. A chartType
                 // with no matching name leaves the URL empty, pingControl then fails, and the list
                 // stays empty.
-                if (deserializedProduct.Count == 0)
+                if (dailyDoviz.Count == 0)
                 {
                     clientDovizDaily = new WebClient();
                     content = "";
@@ -653,7 +653,7 @@ namespace ZenroTix
                         if (pingControl(urllatestGold))
                         {
                             content = clientDovizDaily.DownloadString(urllatestGold);
-                            deserializedProduct = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
+                            dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
 
                         }
                     }
@@ -663,7 +663,7 @@ namespace ZenroTix
                     }
                     finally { clientDovizDaily.Dispose(); }
                 }
-                foreach (DailyDoviz item in deserializedProduct)
+                foreach (DailyDoviz item in dailyDoviz)
                 {
                     item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                     dict_DDoviz.Add(item.update_date, item.selling);
@@ -676,50 +676,50 @@ namespace ZenroTix
             {
                 // Same fallback as the gold branch. An unmatched name leaves the URL empty and the
                 // list unchanged.
-                if (deserializedProduct.Count == 0)
+                if (dailyDoviz.Count == 0)
                 {
                     clientDovizDaily = new WebClient();
                     content = "";
                     try
                     {
-                        string urllatestGold = "";
+                        string urllatestKripto = "";
                         if (chartType == "Bitcoin Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/bitcoin/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/bitcoin/latest";
                         }
                         else if (chartType == "Litecoin Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/litecoin/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/litecoin/latest";
                         }
                         else if (chartType == "Bitcoin Cash Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/bitcoin-cash/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/bitcoin-cash/latest";
                         }
                         else if (chartType == "IOTA Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/iota/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/iota/latest";
                         }
                         else if (chartType == "Ripple Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/ripple/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/ripple/latest";
 
                         }
                         else if (chartType == "Ethereum Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/ethereum/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/ethereum/latest";
                         }
                         else if (chartType == "EOS Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/eos/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/eos/latest";
                         }
                         else if (chartType == "Stellar Lumens Kripto")
                         {
-                            urllatestGold = "https://www.doviz.com/api/v1/coins/stellar/latest";
+                            urllatestKripto = "https://www.doviz.com/api/v1/coins/stellar/latest";
                         }
-                        if (pingControl(urllatestGold))
+                        if (pingControl(urllatestKripto))
                         {
-                            content = clientDovizDaily.DownloadString(urllatestGold);
-                            deserializedProduct = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
+                            content = clientDovizDaily.DownloadString(urllatestKripto);
+                            dailyDoviz = JsonConvert.DeserializeObject<List<DailyDoviz>>(content.IndexOf("[") > -1 ? content : "[" + content + "]");
 
                         }
                     }
@@ -730,7 +730,7 @@ namespace ZenroTix
                     finally { clientDovizDaily.Dispose(); }
                 }
 
-                foreach (DailyDoviz item in deserializedProduct)
+                foreach (DailyDoviz item in dailyDoviz)
                 {
                     item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                     dict_DDoviz.Add(item.update_date, item.selling);
@@ -1072,7 +1072,7 @@ namespace ZenroTix
             this.Controls.Add(this.gridControlPiyasaVerileri);
             this.Name = "AltinForm";
             this.Size = new System.Drawing.Size(570, 459);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.AltinForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlPiyasaVerileri)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
