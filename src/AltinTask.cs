@@ -25,7 +25,7 @@ namespace ZenroTix
         string _paddingLeft;
         string _icon;
         string _iconColor;
-        string _kriptoKodu;
+        string _altinKodu;
         public string parabirim { get => _birim; set => _birim = value; }
         public string Alis { get => _alis; set => _alis = value; }
         public string Satis { get => _satis; set => _satis = value; }
@@ -37,6 +37,6 @@ namespace ZenroTix
         public string paddingLeft { get => _paddingLeft; set => _paddingLeft = value; }
         public string Icon { get => _icon; set => _icon = value; }
         public string IconColor { get => _iconColor; set => _iconColor = value; }
-        public string code { get => _kriptoKodu; set => _kriptoKodu = value; }
+        public string code { get => _altinKodu; set => _altinKodu = value; }
     }
 }

@@ -27,7 +27,7 @@ namespace ZenroTix
         string _paddingLeft;
         string _icon;
         string _iconColor;
-        string _kriptoKodu;
+        string _hisseKodu;
         public string parabirim { get => _birim; set => _birim = value; }
         public string name { get => _name; set => _name = value; }
         public string full_name { get => _fullName; set => _fullName = value; }
@@ -45,6 +45,6 @@ namespace ZenroTix
         public string IconColor { get => _iconColor; set => _iconColor = value; }
         public decimal oranReel { get => _oranReel; set => _oranReel = value; }
         public string tarih { get => _tarih; set => _tarih = value; }
-        public string code { get => _kriptoKodu; set => _kriptoKodu = value; }
+        public string code { get => _hisseKodu; set => _hisseKodu = value; }
     }
 }
