@@ -594,7 +594,7 @@ namespace ZenroTix
                         item.update_date = Metotlar.ConvertEpochTime(item.update_date).ToString("dd/MM/yyyy HH:mm:ss");
                         // Keys are formatted dates, so two entries with the same update second
                         // make Dictionary.Add throw; the caller reads them back with
-                        // Convert.ToDateTime.
+                        // DateTime.ParseExact in the same format.
                         jsonDB.Add(item.update_date, item.selling);
                     }
                 }
